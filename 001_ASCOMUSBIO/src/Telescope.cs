@@ -1,0 +1,192 @@
+//tabs=4
+// --------------------------------------------------------------------------------
+//
+// ASCOM Telescope driver for AscomUsbio
+//
+// Description:	Relay Shield with USB-IO 
+//
+// Implements:	ASCOM Telescope interface version: 3.0.0
+//
+// --------------------------------------------------------------------------------
+//
+//
+
+// This is used to define code in the template that is specific to one class implementation
+// unused code canbe deleted and this definition removed.
+#define Telescope
+
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Diagnostics.CodeAnalysis;
+using System.Runtime.InteropServices;
+
+using ASCOM;
+using ASCOM.Astrometry;
+using ASCOM.Astrometry.AstroUtils;
+using ASCOM.DeviceInterface;
+using ASCOM.Utilities;
+using ASCOM.Utilities.Exceptions;
+
+namespace ASCOM.USBIO
+{
+    /// <summary>
+    /// Minimum and maximum of one axis rate, handed out through AxisRates. Both setters accept any
+    /// value without checking their order.
+    /// </summary>
+    [ComVisible(true)]
+    [Guid("04e1f3fc-643c-45ad-8713-7eddc1749e5e")]
+    [ClassInterface(ClassInterfaceType.None)]
+    public class Rate : IRate
+    {
+        private double maximum;
+
+        private double minimum;
+
+        #region Rate Constructor
+        internal Rate(double minimum, double maximum)
+        {
+            this.maximum = maximum;
+            this.minimum = minimum;
+        }
+        #endregion
+
+        public void Dispose()
+        {
+        }
+
+        #region IRate Members
+
+        public double Maximum
+        {
+            get { return maximum; }
+            set { maximum = value; }
+        }
+
+        public double Minimum
+        {
+            get { return minimum; }
+            set { minimum = value; }
+        }
+
+        #endregion
+    }
+
+    [ComVisible(true)]
+    [Guid("2df7354f-ce2d-418f-80ae-ed7a597c7744")]
+    [ClassInterface(ClassInterfaceType.None)]
+    public class AxisRates : IAxisRates, IEnumerable
+    {
+        private TelescopeAxes axis;
+        private readonly Rate[] rates;
+
+        #region AxisRates Constructor
+        /// <summary>
+        /// Every listed axis gets an empty array, so Count is 0 and clients are offered no axis
+        /// rates. An axis outside the three cases leaves rates null, and Count or enumeration then
+        /// throws.
+        /// </summary>
+        internal AxisRates(TelescopeAxes axis)
+        {
+            this.axis = axis;
+            switch (axis) {
+                case TelescopeAxes.axisPrimary:
+                    rates = new Rate[0];
+                    break;
+                case TelescopeAxes.axisSecondary:
+                    rates = new Rate[0];
+                    break;
+                case TelescopeAxes.axisTertiary:
+                    rates = new Rate[0];
+                    break;
+            }
+        }
+        #endregion
+
+        #region ICollection Members
+
+        public int Count
+        {
+            get { return rates.Length; }
+        }
+
+        public void Dispose()
+        {
+        }
+
+        #endregion
+
+        #region IEnumerable Members
+
+        public IEnumerator GetEnumerator()
+        {
+            return rates.GetEnumerator();
+        }
+
+        #endregion
+
+        #region IAxisRates Members
+
+        public IRate this[int index]
+        {
+            // Clients index from 1, so index 1 reads element 0. With the empty arrays any index
+            // throws.
+            get { return rates[index - 1]; } // 1 based
+        }
+        #endregion
+    }
+
+    [ComVisible(true)]
+    [Guid("9a550b3b-c3a9-4557-a9d6-516b7b5f35d3")]
+    [ClassInterface(ClassInterfaceType.None)]
+    public class TrackingRates : ITrackingRates, IEnumerable
+    {
+        private readonly DriveRates[] trackingRates;
+
+        #region TrackingRates Constructor
+        /// <summary>
+        /// Sidereal is the only tracking rate, so Count is 1 and enumeration yields just
+        /// driveSidereal.
+        /// </summary>
+        internal TrackingRates()
+        {
+            var rates = new[] {
+                DriveRates.driveSidereal,
+            };
+            this.trackingRates = rates;
+        }
+        #endregion
+
+        #region ICollection Members
+
+        public int Count
+        {
+            get { return this.trackingRates.Length; }
+        }
+
+        #endregion
+
+        #region IEnumerable Members
+
+        public IEnumerator GetEnumerator()
+        {
+            return this.trackingRates.GetEnumerator();
+        }
+
+        #endregion
+
+        public void Dispose()
+        {
+        }
+
+        #region ITrackingRates Members
+        public DriveRates this[int index]
+        {
+            get {
+                // Index 1 returns driveSidereal, while 0 or 2 throws IndexOutOfRangeException.
+                return this.trackingRates[index - 1]; // 1 based
+            }
+        }
+        #endregion
+    }
+}
