@@ -20,16 +20,131 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.InteropServices;
+using System.Threading;
+using System.Windows.Forms;
 
 using ASCOM;
-using ASCOM.Astrometry;
-using ASCOM.Astrometry.AstroUtils;
 using ASCOM.DeviceInterface;
-using ASCOM.Utilities;
-using ASCOM.Utilities.Exceptions;
+using com.bridenia.IO.USBIOV2;
 
 namespace ASCOM.USBIO
 {
+    /// <summary>
+    /// The driver that an ASCOM client loads. It guides the mount by driving one relay of the
+    /// USB-IO for each direction: a cleared bit drives its relay, 0x0f turns all of them off.
+    /// </summary>
+    [ComVisible(true)]
+    [Guid("cf672520-dfb5-4bca-97fe-05956f063d5a")]
+    [ProgId("ASCOM.USBIO.Telescope")]
+    [ClassInterface(ClassInterfaceType.None)]
+    public class Telescope : ITelescopeV3
+    {
+        const int USBIO_ALL_OFF = 0x0f;
+
+        // Shared with SetupDialogForm, which shows and edits them.
+        internal static string usbIoName;
+        internal static int usbIoVersion;
+        internal static int usbioRaPlusNum;
+        internal static int usbioRaMinusNum;
+        internal static int usbioDecPlusNum;
+        internal static int usbioDecMinusNum;
+        internal static bool isActiveHigh;
+        internal static bool canUse;
+
+        private USBIOv2 usbio;
+        private bool connectedState;
+
+        /// <summary>
+        /// Loads the saved settings and looks for a board. isActiveHigh is handed to the board only
+        /// here, so a change to it takes effect at the next start.
+        /// </summary>
+        public Telescope()
+        {
+            usbioRaPlusNum = Properties.Settings.Default.UsbIoRaPlusNum;
+            usbioRaMinusNum = Properties.Settings.Default.UsbIoRaMinusNum;
+            usbioDecPlusNum = Properties.Settings.Default.UsbIoDecPlusNum;
+            usbioDecMinusNum = Properties.Settings.Default.UsbIoDecMinusNum;
+            isActiveHigh = Properties.Settings.Default.IsActiveHigh;
+
+            usbio = new USBIOv2();
+            usbio.init(isActiveHigh);
+            canUse = usbio.CanUse;
+            usbIoName = usbio.UsbioName;
+            usbIoVersion = usbio.UsbioVersion;
+        }
+
+        public void SetupDialog()
+        {
+            using (SetupDialogForm F = new SetupDialogForm())
+            {
+                if (F.ShowDialog() == DialogResult.OK)
+                {
+                    Properties.Settings.Default.UsbIoRaPlusNum = usbioRaPlusNum;
+                    Properties.Settings.Default.UsbIoRaMinusNum = usbioRaMinusNum;
+                    Properties.Settings.Default.UsbIoDecPlusNum = usbioDecPlusNum;
+                    Properties.Settings.Default.UsbIoDecMinusNum = usbioDecMinusNum;
+                    Properties.Settings.Default.IsActiveHigh = isActiveHigh;
+                    Properties.Settings.Default.Save();
+                }
+            }
+        }
+
+        public bool Connected
+        {
+            get { return connectedState; }
+            set
+            {
+                if (value && !canUse)
+                {
+                    throw new NotConnectedException("No USB-IO was found");
+                }
+                connectedState = value;
+            }
+        }
+
+        /// <summary>
+        /// Drives the relay of the direction for Duration ms, with the bits that the setup
+        /// dialog's TEST buttons drive: north DEC plus, south DEC minus, east RA minus, west RA plus.
+        /// </summary>
+        public void PulseGuide(GuideDirections Direction, int Duration)
+        {
+            if (!connectedState)
+            {
+                throw new NotConnectedException("PulseGuide");
+            }
+            int[] bits = { usbioDecPlusNum, usbioDecMinusNum, usbioRaMinusNum, usbioRaPlusNum };
+            write((byte)(USBIO_ALL_OFF - (1 << bits[(int)Direction])));
+            Thread.Sleep(Duration);
+            write(USBIO_ALL_OFF);
+        }
+
+        /// <summary>
+        /// A failed write is retried once, as in the setup dialog.
+        /// </summary>
+        private static void write(byte value)
+        {
+            if (!USBIOv2.usbOut(1, value) && !USBIOv2.usbOut(1, value))
+            {
+                throw new NotConnectedException("USB-IO Write Error Occured");
+            }
+        }
+
+        public IAxisRates AxisRates(TelescopeAxes Axis)
+        {
+            return new AxisRates(Axis);
+        }
+
+        public ITrackingRates TrackingRates
+        {
+            get { return new TrackingRates(); }
+        }
+
+        public void Dispose()
+        {
+            usbio.Dispose();
+        }
+    }
+
     /// <summary>
     /// Minimum and maximum of one axis rate, handed out through AxisRates. Both setters accept any
     /// value without checking their order.
