@@ -118,13 +118,13 @@ namespace ASCOM.USBIO
             param[2] = this.comboBoxDECPlus.SelectedIndex;
             param[3] = this.comboBoxDECMinus.SelectedIndex;
             
-            int tmp = 0;
-            tmp |= (1<<param[0]);
-            tmp |= (1<<param[1]);
-            tmp |= (1<<param[2]);
-            tmp |= (1<<param[3]);
+            int usedBits = 0;
+            usedBits |= (1<<param[0]);
+            usedBits |= (1<<param[1]);
+            usedBits |= (1<<param[2]);
+            usedBits |= (1<<param[3]);
 
-            if (tmp != USBIO_ALL_OFF){
+            if (usedBits != USBIO_ALL_OFF){
                 isOk = false;
             }
 
@@ -181,9 +181,9 @@ namespace ASCOM.USBIO
                 bool isOk;
                 // Returns every bit to the all-off pattern before re-enabling the controls, with
                 // the same single retry.
-                isOk = USBIOv2.usbOut(1, (byte)(USBIO_ALL_OFF));
+                isOk = USBIOv2.usbOut(1, USBIO_ALL_OFF);
                 if (!isOk){
-                    isOk = USBIOv2.usbOut(1, (byte)(USBIO_ALL_OFF));
+                    isOk = USBIOv2.usbOut(1, USBIO_ALL_OFF);
                     if (!isOk){
                         MessageBox.Show("USB-IO Write Error Occured");
                     }
@@ -229,8 +229,8 @@ namespace ASCOM.USBIO
 
         private void buttonAbout_Click(object sender, EventArgs e)
         {
-            Form formatout = new FormAbout();
-            formatout.Show();
+            Form formAbout = new FormAbout();
+            formAbout.Show();
         }
     }
 }

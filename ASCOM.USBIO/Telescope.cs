@@ -265,10 +265,9 @@ namespace ASCOM.USBIO
         /// </summary>
         internal TrackingRates()
         {
-            var rates = new[] {
+            this.trackingRates = new[] {
                 DriveRates.driveSidereal,
             };
-            this.trackingRates = rates;
         }
         #endregion
 
